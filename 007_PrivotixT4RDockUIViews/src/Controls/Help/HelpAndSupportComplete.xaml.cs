@@ -1,0 +1,19 @@
+using System.Windows;
+using System.Windows.Controls;
+
+namespace Privotix.T4RDock.UI.Views.Controls.Help
+{
+    /// <summary>
+    /// Логика взаимодействия для HelpAndSupportComplete.xaml
+    /// </summary>
+    public partial class HelpAndSupportComplete : UserControl
+    {
+        /// <summary>
+        /// Constructor only loads the markup; no other logic is defined here.
+        /// </summary>
+        public HelpAndSupportComplete()
+        {
+            InitializeComponent();
+        }
+    }
+}
