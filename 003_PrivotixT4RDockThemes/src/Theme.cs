@@ -1,0 +1,20 @@
+using System;
+
+namespace Privotix.T4RDock.Themes
+{
+    /// <summary>
+    /// A vendor theme: its name and the address of its VendorInfo.xaml dictionary.
+    /// </summary>
+    public class Theme
+    {
+        public Theme(string name, Uri uri)
+        {
+            Name = name;
+            Uri = uri;
+        }
+
+        public string Name { get; }
+
+        public Uri Uri { get; }
+    }
+}
