@@ -7,45 +7,30 @@ namespace Dock.Tests;
 
 public class ThemesTests
 {
-    static void ClearStoredValues()
+    static readonly string[] Keys = { "SmartDockDesiredLanguage", "SmartDockVendorPanelName", "SmartDockVendorDomainValue", "SmartDockAllowMetricsDomainValue" };
+
+    static void AssertBlankValuesGetDefaults(Action<string> setLanguage, Action<string> setPanelName, Action<string> setVendor,
+        Action<bool> setMetrics, Func<string, string, string> getValue)
     {
-        foreach (var key in new[] { "SmartDockDesiredLanguage", "SmartDockVendorPanelName", "SmartDockVendorDomainValue", "SmartDockAllowMetricsDomainValue" })
+        foreach (var key in Keys)
         {
             AppDomain.CurrentDomain.SetData(key, null);
         }
+        setLanguage(" ");
+        setPanelName("");
+        setVendor("");
+        setMetrics(true);
+
+        Assert.Equal(new[] { "en", "IXSATO Dock", "ZALTEZA", "True" }, Array.ConvertAll(Keys, key => getValue(key, "unused")));
+        Assert.Equal("fallback", getValue("UnsetDockKey", "fallback"));
     }
 
     [Fact]
     public void BothConfigAppDomainsStoreDefaultsForBlankValues()
     {
-        var expected = new[] { "en", "IXSATO Dock", "ZALTEZA", "True", "fallback" };
-
-        ClearStoredValues();
-        T4RDock.ConfigAppDomain.SetDesiredLanguage(" ");
-        T4RDock.ConfigAppDomain.SetSmartDockVendorPanelName("");
-        T4RDock.ConfigAppDomain.SetDockVendorDomainValue("");
-        T4RDock.ConfigAppDomain.SetAllowMetricsDomainValue(true);
-        Assert.Equal(expected, new[]
-        {
-            T4RDock.ConfigAppDomain.GetDesiredLanguage("unused"),
-            T4RDock.ConfigAppDomain.GetValue(T4RDock.ConfigAppDomain.SmartDockVendorPanelNameDomainKey, "unused"),
-            T4RDock.ConfigAppDomain.GetValue(T4RDock.ConfigAppDomain.SmartDockVendorDomainKey, "unused"),
-            T4RDock.ConfigAppDomain.GetValue(T4RDock.ConfigAppDomain.SmartDockAllowMetricsDomainKey, "unused"),
-            T4RDock.ConfigAppDomain.GetValue("UnsetDockKey", "fallback"),
-        });
-
-        ClearStoredValues();
-        BrileLia.ConfigAppDomain.SetDesiredLanguage(" ");
-        BrileLia.ConfigAppDomain.SetSmartDockVendorPanelName("");
-        BrileLia.ConfigAppDomain.SetDockVendorDomainValue("");
-        BrileLia.ConfigAppDomain.SetAllowMetricsDomainValue(true);
-        Assert.Equal(expected, new[]
-        {
-            BrileLia.ConfigAppDomain.GetDesiredLanguage("unused"),
-            BrileLia.ConfigAppDomain.GetValue(BrileLia.ConfigAppDomain.SmartDockVendorPanelNameDomainKey, "unused"),
-            BrileLia.ConfigAppDomain.GetValue(BrileLia.ConfigAppDomain.SmartDockVendorDomainKey, "unused"),
-            BrileLia.ConfigAppDomain.GetValue(BrileLia.ConfigAppDomain.SmartDockAllowMetricsDomainKey, "unused"),
-            BrileLia.ConfigAppDomain.GetValue("UnsetDockKey", "fallback"),
-        });
+        AssertBlankValuesGetDefaults(T4RDock.ConfigAppDomain.SetDesiredLanguage, T4RDock.ConfigAppDomain.SetSmartDockVendorPanelName,
+            T4RDock.ConfigAppDomain.SetDockVendorDomainValue, T4RDock.ConfigAppDomain.SetAllowMetricsDomainValue, T4RDock.ConfigAppDomain.GetValue);
+        AssertBlankValuesGetDefaults(BrileLia.ConfigAppDomain.SetDesiredLanguage, BrileLia.ConfigAppDomain.SetSmartDockVendorPanelName,
+            BrileLia.ConfigAppDomain.SetDockVendorDomainValue, BrileLia.ConfigAppDomain.SetAllowMetricsDomainValue, BrileLia.ConfigAppDomain.GetValue);
     }
 }
