@@ -2,6 +2,7 @@ using System.Diagnostics;
 using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
+using System.Windows.Data;
 using Privotix.T4RDock.Models.BaseClasses;
 
 namespace Privotix.T4RDock.Style.ValidationUtils
