@@ -1,6 +1,5 @@
 using Privotix.T4RDock.UI.Utils;
 using Privotix.T4RDock.UI.ViewModels;
-using Privotix.T4RDock.UI.ViewModels.Base;
 using System;
 using System.Diagnostics;
 using System.Reflection;

@@ -12,15 +12,10 @@ using System.Windows.Controls;
 using System.Windows.Interop;
 using System.Windows.Markup;
 using System.Windows.Navigation;
-using Privotix.T4RDock.Activation.Activated;
-using Privotix.T4RDock.Data.Models.Products;
-using Privotix.T4RDock.Data.Types;
 using Privotix.T4RDock.Services;
 using Privotix.T4RDock.Services.Logger;
 using Privotix.T4RDock.UI.Utils;
 using Privotix.T4RDock.UI.ViewModels;
-using Privotix.T4RDock.UI.ViewModels.Licensing;
-using Privotix.T4RDock.UI.Views.Controls.Licensing;
 using Microsoft.Win32;
 
 namespace Privotix.T4RDock.UI.Views.Controls.ActivatedPack
