@@ -27,9 +27,9 @@ namespace Privotix.T4RDock.Style.Converters
                 }
                 else if (Percentage != 0)
                 {
-                    // Integer division happens before the multiply, so a width of 250 at 50
-                    // percent gives (250/100)*50 = 100, not 125.
-                    return (width / 100) * Percentage;
+                    // Multiplied before the integer division, so a width of 250 at 50 percent
+                    // gives 125.
+                    return width * Percentage / 100;
                 }
                 else if (Reduce != 0)
                 {
