@@ -17,7 +17,7 @@ namespace Privotix.T4RDock.Models
         /// <summary>
         /// How long after its install date a product counts as recently installed.
         /// </summary>
-        public static readonly TimeSpan RecentInstallPeriod = TimeSpan.FromDays(7);
+        static readonly TimeSpan RecentInstallPeriod = TimeSpan.FromDays(7);
 
         public string Name { get; set; }
         public IconType Icon { get; set; }
