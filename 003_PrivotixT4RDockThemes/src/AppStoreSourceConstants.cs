@@ -5,7 +5,7 @@ namespace Privotix.T4RDock.Themes
     public class AppStoreSourceConstants
     {
         // Private field for the App Store source URL
-        private static string AppStoreSourceUrl = "http://api.appstore.example/public/vendors/";
+        private static string AppStoreSourceUrl = "https://api.appstore.example/public/vendors/";
 
         // Fields for other URLs
         public static string SupportRequestUrl = "http://support.vendor.example/v1/products/dock/support";

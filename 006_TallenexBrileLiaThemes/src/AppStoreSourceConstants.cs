@@ -6,7 +6,7 @@ namespace Tallenex.BrileLia.Themes
     {
         #region Private Iso on request
 
-        private static string AppStoreSourceUrl = @"http://api.dockstore.example/public/vendors/";
+        private static string AppStoreSourceUrl = @"https://api.dockstore.example/public/vendors/";
 
         #endregion Private Iso on request
 
