@@ -1,4 +1,5 @@
 using System;
+using System.Diagnostics;
 using Privotix.T4RDock.Models;
 
 using System.Globalization;
@@ -14,13 +15,14 @@ namespace Privotix.T4RDock.Style.Converters
 {
     /// <summary>
     /// Builds product icons at a fixed size, with an update, lock or new-install badge in the
-    /// default mode, and caches them per product name and icon type.
+    /// default mode, and caches them per product name and icon type (in the default mode also per
+    /// the product state that picks the badge).
     /// </summary>
     public class AppIconConverter : MarkupExtension, IValueConverter
     {
         /// <summary>
-        /// A static cache shared by every converter instance and never cleared, so a product's
-        /// badge is not redrawn when its state changes after the first build.
+        /// A static cache shared by every converter instance and never cleared; a product whose
+        /// badge state changes gets a new default-mode entry.
         /// </summary>
         private static Dictionary<Tuple<string, ProductModel.IconType>, System.Windows.Media.ImageSource> _iconCache = new Dictionary<Tuple<string, ProductModel.IconType>, System.Windows.Media.ImageSource>();
 
@@ -41,6 +43,9 @@ namespace Privotix.T4RDock.Style.Converters
 
             System.Windows.Media.ImageSource imageSourceToReturn = null;
 
+            // The default mode's key name holds what picks the badge, so a state change redraws it.
+            var badgeStateName = $"{currentProduct.Name}|{currentProduct.ActivationStatus}|{currentProduct.ProductCommerceType}|{currentProduct.NeedsUpdate()}|{currentProduct.IsRecentlyInstalled()}";
+
             if (IsLargeAppIcon)
             {
                 // A linear scan, and FirstOrDefault on a missing key gives a default pair whose
@@ -57,7 +62,7 @@ namespace Privotix.T4RDock.Style.Converters
             }
             else
             {
-                imageSourceToReturn = _iconCache.Where(k => k.Key.Item1 == currentProduct.Name && k.Key.Item2 == currentProduct.Icon).FirstOrDefault().Value;
+                imageSourceToReturn = _iconCache.Where(k => k.Key.Item1 == badgeStateName && k.Key.Item2 == currentProduct.Icon).FirstOrDefault().Value;
             }
 
             if (imageSourceToReturn != null)
@@ -166,12 +171,13 @@ namespace Privotix.T4RDock.Style.Converters
                     targetImageSource = ImageUtils.BitmapToImageSource(regularIcon);
                 }
 
-                _iconCache.Add(new Tuple<string, ProductModel.IconType>(currentProduct.Name, currentProduct.Icon), targetImageSource);
+                _iconCache.Add(new Tuple<string, ProductModel.IconType>(badgeStateName, currentProduct.Icon), targetImageSource);
 
                 return targetImageSource;
             }
-            catch
+            catch (Exception ex)
             {
+                PresentationTraceSources.DataBindingSource.TraceEvent(TraceEventType.Error, 0, "AppIconConverter could not build the icon of " + currentProduct.Name + ": " + ex);
             }
 
             return null;

@@ -39,8 +39,8 @@ namespace Privotix.T4RDock.Style.ValidationUtils
         }
 
         /// <summary>
-        /// Runs on every value change, including a change back to false, and adds a handler each
-        /// time, so setting the property twice registers HandleErrorEvent twice.
+        /// Runs on every value change: true adds the HandleErrorEvent handler, a change back to
+        /// false removes it.
         /// </summary>
         public static void IsErrorSinkPropertyChangedCallback(
             DependencyObject dependencyObject,
@@ -53,7 +53,10 @@ namespace Privotix.T4RDock.Style.ValidationUtils
                 throw new System.ArgumentException(
                     "IsUIValidationErrorSink property could be attached only to FrameworkElement descendants");
             }
-            targetElement.AddHandler(Validation.ErrorEvent, new RoutedEventHandler(HandleErrorEvent));
+            if ((bool)e.NewValue)
+                targetElement.AddHandler(Validation.ErrorEvent, new RoutedEventHandler(HandleErrorEvent));
+            else
+                targetElement.RemoveHandler(Validation.ErrorEvent, new RoutedEventHandler(HandleErrorEvent));
         }
 
         public static void HandleErrorEvent(object sender, RoutedEventArgs e)
