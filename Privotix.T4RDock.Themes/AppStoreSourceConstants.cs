@@ -17,17 +17,17 @@ namespace Privotix.T4RDock.Themes
         {
             // The vendor segment comes from the selected theme and falls back to "ZALTEZA", so it
             // is never empty in these addresses.
-            string team = GetVendorValue();
+            string vendor = GetVendorValue();
             string revitVersion = Privotix.MsiAppInstaller.AppInstallConstants.CurrentRevitVersion;
             // For vendor IXSATO this gives ".../vendors/IXSATO/products?year=" followed by the
             // current product year.
-            return $"{AppStoreSourceUrl}{team}/products?year={revitVersion}";
+            return $"{AppStoreSourceUrl}{vendor}/products?year={revitVersion}";
         }
 
         public static string GetIntroUrl()
         {
-            string team = GetVendorValue();
-            return $"{AppStoreSourceUrl}{team}/intro";
+            string vendor = GetVendorValue();
+            return $"{AppStoreSourceUrl}{vendor}/intro";
         }
 
         public static string GetProductGuidMapUrl()
@@ -37,22 +37,22 @@ namespace Privotix.T4RDock.Themes
 
         public static string GetMaintenanceDatesUrl()
         {
-            string team = GetVendorValue();
+            string vendor = GetVendorValue();
             // The address ends in "?", so any query text can be appended directly after it.
-            return $"{AppStoreSourceUrl}{team}/subscriptions?";
+            return $"{AppStoreSourceUrl}{vendor}/subscriptions?";
         }
 
         public static string GetNewsfeedUrl()
         {
-            string team = GetVendorValue();
-            return $"{AppStoreSourceUrl}{team}/feed";
+            string vendor = GetVendorValue();
+            return $"{AppStoreSourceUrl}{vendor}/feed";
         }
 
         public static string GetLicenseAgreementUrl()
         {
-            string team = GetVendorValue();
+            string vendor = GetVendorValue();
             // Only the agreement address is built on the AppStorePublic base.
-            return $"{AppStorePublic}{team}/agreement";
+            return $"{AppStorePublic}{vendor}/agreement";
         }
 
         public static string GetContactUsEmail()
