@@ -269,23 +269,23 @@ namespace Privotix.T4RDock.Themes
 
         private static void ApplyThemeImpl(DispatcherObject @object, ResourceDictionary resources, Theme theme)
         {
-            ResourceDictionary css;
+            ResourceDictionary currentTheme;
             // The previous dictionary is removed first, so an object never has two vendor
             // dictionaries merged at once.
-            if (CurrentThemes.TryGetValue(@object, out css))
+            if (CurrentThemes.TryGetValue(@object, out currentTheme))
             {
-                resources.MergedDictionaries.Remove(css);
+                resources.MergedDictionaries.Remove(currentTheme);
             }
 
             // A null theme or Uri only removes the previous dictionary and merges nothing new.
             if (theme != null && theme.Uri != null)
             {
-                var newCss = LoadTheme(theme);
-                if (newCss != null)
+                var themeDict = LoadTheme(theme);
+                if (themeDict != null)
                 {
-                    resources.MergedDictionaries.Add(newCss);
+                    resources.MergedDictionaries.Add(themeDict);
                     // The object is recorded only after its new dictionary has been merged.
-                    CurrentThemes[@object] = newCss;
+                    CurrentThemes[@object] = themeDict;
                 }
             }
         }
