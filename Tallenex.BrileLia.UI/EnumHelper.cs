@@ -10,7 +10,7 @@ namespace Tallenex.BrileLia.UI
         {
             // Unnamed or combined values make First throw; a member without DisplayAttribute
             // throws on Name.
-            return System.Linq.Enumerable.First<System.Reflection.MemberInfo>(enumValue.GetType().GetMember(enumValue.ToString()))
+            return enumValue.GetType().GetMember(enumValue.ToString()).First()
                 .GetCustomAttribute<DisplayAttribute>().Name;
         }
     }
