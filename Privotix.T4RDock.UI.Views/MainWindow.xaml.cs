@@ -63,7 +63,7 @@ namespace Privotix.T4RDock.UI.Views
         /// </summary>
         public void SetupDockablePane(DockablePaneProviderData data)
         {
-            data.FrameworkElement = this as FrameworkElement;
+            data.FrameworkElement = this;
             data.InitialState = new DockablePaneState();
 
             // Generic setup.
