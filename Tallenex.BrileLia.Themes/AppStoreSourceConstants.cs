@@ -42,9 +42,7 @@ namespace Tallenex.BrileLia.Themes
         public static string GetIntroUrl()
         {
             string vendor = ThemeManager.GetVendorValue();
-            string result = AppStoreSourceUrl + vendor + "/intro";
-
-            return result;
+            return AppStoreSourceUrl + vendor + "/intro";
         }
 
         public static string GetProductGuidMapUrl()
@@ -56,23 +54,20 @@ namespace Tallenex.BrileLia.Themes
         {
             string vendor = ThemeManager.GetVendorValue();
             // Ends with "?" so callers append their query parameters straight after it.
-            string result = AppStoreSourceUrl + vendor + "/subscriptions?";
-            return result;
+            return AppStoreSourceUrl + vendor + "/subscriptions?";
         }
 
         public static string GetNewsfeedUrl()
         {
             string vendor = ThemeManager.GetVendorValue();
-            string result = AppStoreSourceUrl + vendor + "/feed";
-            return result;
+            return AppStoreSourceUrl + vendor + "/feed";
         }
 
         public static string GetLicenseAgreementUrl()
         {
             string vendor = ThemeManager.GetVendorValue();
             // Uses the AppStorePublic base, not AppStoreSourceUrl like the other vendor addresses.
-            string result = AppStorePublic + vendor + "/agreement";
-            return result;
+            return AppStorePublic + vendor + "/agreement";
         }
 
         #endregion Public Methods
