@@ -147,7 +147,7 @@ namespace Privotix.T4RDock.Style.Converters
             }
             else if (status == AppActivationStatus.Third)
             {
-                if (string.IsNullOrEmpty(welcomeMessageString) == true)
+                if (string.IsNullOrEmpty(welcomeMessageString))
                 {
                     strStatus = MuiHelper.TranslateText("labelThirdPartyLicense", "Third-party license");
                 }
