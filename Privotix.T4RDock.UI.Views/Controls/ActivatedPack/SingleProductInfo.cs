@@ -84,12 +84,12 @@ namespace Privotix.T4RDock.UI.Views.Controls.ActivatedPack
                 {
                     // A bound string that is not an absolute URI throws here; the catch below logs
                     // it and the navigation is left uncancelled.
-                    var bas_uri = new Uri(bind);
+                    var boundUri = new Uri(bind);
 
                     // Only the page last loaded and the bound source may load inside the panel.
                     // Every other target is cancelled, and only absolute http or https links go on
                     // to the system browser; other schemes are dropped without opening anything.
-                    if (e.Uri != _source && e.Uri != null && e.Uri != bas_uri)
+                    if (e.Uri != _source && e.Uri != null && e.Uri != boundUri)
                     {
                         e.Cancel = true;
                         if (e.Uri.IsAbsoluteUri && (e.Uri.Scheme == Uri.UriSchemeHttp || e.Uri.Scheme == Uri.UriSchemeHttps))
