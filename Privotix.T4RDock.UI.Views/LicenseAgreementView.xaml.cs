@@ -56,11 +56,11 @@ namespace Privotix.T4RDock.UI.Views
          // With no bindable source set, no navigation is filtered at all.
          if (url != null)
          {
-            Uri welcomeURI = new Uri(url);
+            Uri agreementURI = new Uri(url);
 
             // Only the current page, the bound start page or a null target stay in the control;
             // anything else is cancelled.
-            if (e.Uri != _source && e.Uri != null && e.Uri != welcomeURI)
+            if (e.Uri != _source && e.Uri != null && e.Uri != agreementURI)
             {
                e.Cancel = true;
                // Cancelled http, https and mailto links open in the system's default handler;
