@@ -252,12 +252,12 @@ namespace Tallenex.BrileLia.Themes
             try
             {
                 // A missing key or a blank value both end in ZALTEZA.
-                var pv= SelectedThemeResources["Vendor"].ToString();
+                var vendor= SelectedThemeResources["Vendor"].ToString();
 
-                if(string.IsNullOrWhiteSpace(pv))
-                    pv= owner;
+                if(string.IsNullOrWhiteSpace(vendor))
+                    vendor= owner;
 
-                return pv;
+                return vendor;
             }
             catch { return owner; }
          
@@ -271,7 +271,7 @@ namespace Tallenex.BrileLia.Themes
         public static string GetVendorSuiteName()
         {
             // Значение по умолчанию
-           string sp= "T4R Suite";
+           string suiteName= "T4R Suite";
             try
             {  //Получение значения по ключу из  файла VendorInfo.xaml выбранного дистрибутива
                 // The default "T4R Suite" stays when the key is absent or blank.
@@ -283,7 +283,7 @@ namespace Tallenex.BrileLia.Themes
                             //(так как активация некоторых фич зависит от типа дистрибутива добавление
                             // ключа позволит добавить отображение в программе названия поддержки 
 
-                        sp =supportTitleVendor;
+                        suiteName =supportTitleVendor;
                     }
                 }
             }
@@ -292,7 +292,7 @@ namespace Tallenex.BrileLia.Themes
 
             }
 
-            return sp;
+            return suiteName;
         }
         /// <summary>
         /// Get support request URL for your distributive
