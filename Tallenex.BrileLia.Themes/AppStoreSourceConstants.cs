@@ -34,9 +34,9 @@ namespace Tallenex.BrileLia.Themes
             // The vendor comes from the selected theme and falls back to ZALTEZA, so the path
             // segment is never blank.
             string vendor = ThemeManager.GetVendorValue();
-            string rv = AppInstallConstants.CurrentRevitVersion;
+            string revitVersion = AppInstallConstants.CurrentRevitVersion;
 
-            return AppStoreSourceUrl + vendor + "/products?year=" + rv;
+            return AppStoreSourceUrl + vendor + "/products?year=" + revitVersion;
         }
 
         public static string GetIntroUrl()
