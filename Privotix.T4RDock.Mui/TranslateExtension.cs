@@ -68,16 +68,16 @@ public class TranslateExtension : MarkupExtension
     {
         // A null default picks the lookup overload without a fallback text. Postfix is appended
         // before upper-casing, so the suffix is upper-cased too.
-        var r = _defaultValue != null
+        var text = _defaultValue != null
             ? Ac.Mui.Localization.GetString(_key, _defaultValue) + _postfix
             : Ac.Mui.Localization.GetString(_key) + _postfix;
         
         if (ToUpper)
         {
             // ToUpper without arguments follows the current culture's casing rules.
-            r = r.ToUpper();
+            text = text.ToUpper();
         }
 
-        return r;
+        return text;
     }
 }
